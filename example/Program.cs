@@ -1,4 +1,4 @@
-// Plays the engine's part: creates the script, assigns csound as the Inspector would, sends its messages.
+// Plays the engine's part: creates the script and sends its messages.
 using System;
 using UnityEngine;
 
@@ -7,7 +7,6 @@ var slider = new VolumeDrag { csound = csound };
 slider.SendMessage("Start");
 Console.WriteLine((float)csound.GetChannel("volume"));
 
-// Each argument is the mouse's x for a one-second frame
 slider.SendMessage("OnMouseDown");
 Time.deltaTime = 1;
 foreach (string arg in args)

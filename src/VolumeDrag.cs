@@ -52,7 +52,7 @@ public class VolumeDrag : MonoBehaviour
             Debug.Log($"World Position: {worldPosition}, Local Position: {transform.localPosition}");
 
             // Clamp the x-position within the range
-            float clampedXPosition = Mathf.Clamp(worldPosition.x, minXPosition, maxXPosition);
+            float clampedXPosition = Mathf.Clamp((transform.parent != null ? transform.parent.InverseTransformPoint(worldPosition) : worldPosition).x, minXPosition, maxXPosition);
 
             // Smoothly move the object towards the clamped position
             Vector3 targetPosition = new Vector3(clampedXPosition, initialYPosition, initialZPosition);

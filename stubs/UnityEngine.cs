@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine: only what VolumeDrag uses. Input and Time are set by the caller.
+// A plain stand-in for the Unity engine: only what VolumeDrag uses.
 using System;
 using System.Reflection;
 
@@ -8,7 +8,6 @@ public struct Vector3(float x, float y, float z)
 {
     public float x = x, y = y, z = z;
 
-    // Steps at most maxDistanceDelta toward target, never past it
     public static Vector3 MoveTowards(Vector3 current, Vector3 target, float maxDistanceDelta)
     {
         float dx = target.x - current.x, dy = target.y - current.y, dz = target.z - current.z;
@@ -34,14 +33,18 @@ public static class Mathf
 public class Transform
 {
     public Vector3 localPosition;
-    public Vector3 position => localPosition; // no parent
+    public Transform parent;
+    public float scale = 1; // uniform, about the origin
+    public Vector3 position => localPosition; // parent left out: only depth is read
+
+    public Vector3 InverseTransformPoint(Vector3 p) => new(p.x / scale, p.y / scale, p.z / scale);
 }
 
 public class MonoBehaviour
 {
     public Transform transform = new();
 
-    // Calls the named message, private or not, as the engine does
+    // Calls the named message, as the engine does
     public void SendMessage(string methodName) =>
         GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null);
 }

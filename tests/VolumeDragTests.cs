@@ -38,6 +38,9 @@ public class VolumeDragTests
         Time.deltaTime = 100;
         slider.SendMessage("Update");
         AssertAt(0.00145, 1);
+        slider.transform.parent = new() { scale = 10000 };
+        slider.SendMessage("Update");
+        AssertAt(0.0005, 0.707692);
     }
 
     [Fact]
